@@ -1,0 +1,9 @@
+namespace VehicleDynamics
+{
+    /// <summary>
+    /// Only IDoorCollection names this type.
+    /// </summary>
+    public class Door
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace VehicleDynamics {
+	public interface IGearbox {
+		bool IsBlocked { get; }
+		void SetBlocked(bool isBlocked);
+	}
+}

@@ -1,0 +1,6 @@
+namespace VehicleDynamics {
+	public interface IGrillDryControl : IVehiclePhysicsReliant {
+		bool GrillsAreDrying();
+		void SetDryer(bool dryerEnabled);
+	}
+}

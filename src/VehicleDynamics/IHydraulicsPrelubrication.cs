@@ -1,0 +1,5 @@
+namespace VehicleDynamics {
+	public interface IHydraulicsPrelubrication {
+		bool IsPrelubricating { get; }
+	}
+}

@@ -1,0 +1,5 @@
+namespace VehicleDynamics {
+	public interface IIgnitionBlock {
+		void SetBlocked(bool isBlocked);
+	}
+}

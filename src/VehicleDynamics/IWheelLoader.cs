@@ -1,0 +1,5 @@
+namespace VehicleDynamics {
+	public interface IWheelLoader {
+		bool ArmEnabled { get; set; }
+	}
+}

@@ -1,0 +1,6 @@
+namespace VehicleDynamics {
+	/// <summary>
+	/// The key positions.
+	/// </summary>
+	public enum IgnitionState {Off,On,Ignite}
+}

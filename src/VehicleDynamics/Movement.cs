@@ -1,0 +1,9 @@
+namespace VehicleDynamics
+{
+    /// <summary>
+    /// Only IFork names this type.
+    /// </summary>
+    public class Movement
+    {
+    }
+}
