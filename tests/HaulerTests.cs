@@ -46,6 +46,10 @@ public class HaulerTests
         brakes.SetLoadDumpBrake(true);
         Assert.False(physics.loadDumpBrakeSwitch);
         Assert.True(brakes.LoadDumpBrake && brakes.BlockedBrakes);
+
+        physics.speed = -5f;
+        brakes.SetParkingBrake(true);
+        Assert.False(physics.parkingBrakeSwitch);
     }
 
     [Fact]
@@ -59,6 +63,7 @@ public class HaulerTests
             brakes.SetServiceBrake(1f);
         }
         Assert.Equal(1000f, physics.frontServiceBrakeTorque);
+        physics.speed = -10f;
         brakes.SetServiceBrake(1f);
         Assert.Equal(0f, physics.frontServiceBrakeTorque);
         Assert.Equal(0f, physics.rearServiceBrakeTorque);

@@ -73,7 +73,7 @@ namespace VehicleDynamics
         {
             // Heat rises at 0.5 per second while braking above 0.1 at a speed above 1, and falls
             // at the same rate otherwise. Full heat is reached after 2 s of braking from cold.
-            if (ServiceBrake > 0.1f && VPvehicle.speed > 1f)
+            if (ServiceBrake > 0.1f && Mathf.Abs(VPvehicle.speed) > 1f)
             {
                 serviceBrakeHeatLevel += Time.deltaTime * heatRatio;
             }
@@ -131,7 +131,7 @@ namespace VehicleDynamics
                 hasBrakeReq = true;
             }
 
-            if (VPvehicle.speed < 0.1f || VPvehicle.loadDumpBrakeSwitch || VPvehicle.parkingBrakeSwitch)
+            if (Mathf.Abs(VPvehicle.speed) < 0.1f || VPvehicle.loadDumpBrakeSwitch || VPvehicle.parkingBrakeSwitch)
             {
                 hasBrakeCause = true;
             }

@@ -8,7 +8,7 @@ namespace VehiclePhysics.Specialized
         {
         }
 
-        public float speed;
+        public float speed; // m/s, negative while reversing
         public float frontServiceBrakeTorque;
         public float rearServiceBrakeTorque;
         public bool loadDumpBrakeSwitch;
